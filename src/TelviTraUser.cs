@@ -1,0 +1,7 @@
+namespace Obsalin
+{
+    public class TelviTraUser
+    {
+        public TelviTraUserData data { get; set; }
+    }
+}

@@ -17,7 +17,7 @@ namespace Obsalin;
 /// of adding to it. Code that kept a reference to the earlier list keeps seeing that old list after
 /// such a swap.
 /// </summary>
-public class AppSession
+public partial class AppSession
 {
 	public string Code { get; set; }
 

@@ -1,18 +1,206 @@
+using AngleSharp.Html.Parser;
 using Microsoft.Web.WebView2.Core;
+using Newtonsoft.Json;
 using Obsalin.Shared;
-using Obsalin.Shared.Config;
 using Obsalin.Shared.Repository;
 using Obsalin.Shared.Scrape;
-using Obsalin.Shared.Session;
+using Serenity.Entity;
 using Sunny.UI;
 using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace Obsalin
 {
     public partial class FrmTelviTra : FrmWithCallBack
     {
+        private static readonly Random Rnd = new Random();
+        private readonly Account Account;
+        private int WaitLeft;
+
+        public AppSession Session;
+
+        private static string SiteUrl => ConfigurationManager.AppSettings["SiteUrl"];
+
+        private string SessionFile => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sessions", Account.Code + Account.Id + ".json");
+
+        public FrmTelviTra(Account account, dynamic frmMenu)
+        {
+            InitializeComponent();
+            Account = account;
+            Session = new AppSession(account.Code, Text, new AppSettings());
+            Result.SetDatas(Session.Results);
+        }
+
+        public void Start()
+        {
+            if (File.Exists(SessionFile))
+            {
+                Session = JsonConvert.DeserializeObject<AppSession>(File.ReadAllText(SessionFile));
+                Session.IsProcessing = false;
+            }
+            Category.Text = Session.Category;
+            LimitResults.Value = Math.Max(LimitResults.Minimum, Math.Min(LimitResults.Maximum, Session.TargetLimit));
+            Result.SetDatas(Session.Results);
+            BtnExportToExcel.Visible = Result.Datas.Count > 0;
+            BtnContinue.Visible = Session.LastProcess == "Search" && Session.Targets.Any(t => !t.IsDone);
+            InitFilter();
+        }
+
+        public void ResetCount()
+        {
+            Session.JmlInsert = 0;
+            Session.JmlUpdate = 0;
+            Session.JmlIgnored = 0;
+        }
+
+        // Writes the account's session file; a new search first clears the last run's pages, targets, results and logs.
+        public void SaveSession(bool isNewSearch)
+        {
+            if (isNewSearch)
+            {
+                Session.Page = 1;
+                Session.Targets.Clear();
+                Session.SetData(new List<Lead>(), new List<Log>());
+                Result.SetDatas(Session.Results);
+            }
+            Directory.CreateDirectory(Path.GetDirectoryName(SessionFile));
+            File.WriteAllText(SessionFile, JsonConvert.SerializeObject(Session, Formatting.Indented));
+        }
+
+        private async void BtnProses_Click(object sender, EventArgs e)
+        {
+            if (Session.IsProcessing)
+            {
+                StopLoading();
+                return;
+            }
+            Session.LastProcess = "Search";
+            Session.Category = Category.Text;
+            Session.TargetLimit = (int)LimitResults.Value;
+            SaveSession(true);
+            Category.Enabled = LimitResults.Enabled = SaveToList.Enabled = BtnOtherOptions.Enabled = BtnActions.Enabled = false;
+            BtnContinue.Visible = BtnExportToExcel.Visible = false;
+            Session.IsProcessing = true;
+            Session.IsStopScroll = false;
+            BtnProses.Text = BaseConfig<ConfigText>.Current.Stop;
+            await GetList();
+            if (Session.IsProcessing) ContinueLastProcess();
+        }
+
+        // Walks the category's list pages from Session.Page into targets, up to the limit or the last page.
+        private async Task GetList()
+        {
+            await Wait(Session.Config.IntervalListMin, Session.Config.IntervalListMax);
+            while (!Session.IsStopScroll && Session.Targets.Count < Session.TargetLimit)
+            {
+                var url = SiteUrl + Uri.EscapeDataString(Session.Category) + "?page=" + Session.Page;
+                string[] ids;
+                try
+                {
+                    var html = await Browser.LoadUrl(url) ?? "";
+                    ids = new HtmlParser().ParseDocument(html).QuerySelectorAll("[data-user]").Select(a => a.GetAttribute("data-user")).ToArray();
+                }
+                catch (Exception ex)
+                {
+                    Session.Logs.Add(new Log { Date = DateTime.Now, Url = url, Message = ex.Message });
+                    break;
+                }
+                if (ids.Length == 0) break;
+                foreach (var id in ids.Where(id => Session.Targets.All(t => t.Id != id)).Take(Session.TargetLimit - Session.Targets.Count))
+                {
+                    Session.Targets.Add(new LeadTarget { Id = id, Url = SiteUrl + "api/users/" + id });
+                }
+                Session.Page++;
+                if (Session.Targets.Count < Session.TargetLimit) await Wait(Session.Config.IntervalNextPageMin, Session.Config.IntervalNextPageMax);
+            }
+            Session.IsStopScroll = true;
+        }
+
+        // Fetches the profile of each target not yet done: a lead when it passes the filters, else ignored.
+        private async void GetDetail()
+        {
+            var todo = Session.Targets.Where(t => !t.IsDone).ToList();
+            Progres.Maximum = Math.Max(1, Session.Targets.Count);
+            Progres.Value = Session.Targets.Count - todo.Count;
+            foreach (var target in todo)
+            {
+                await Wait(Session.Config.IntervalDetailMin, Session.Config.IntervalDetailMax);
+                if (!Session.IsProcessing) return;
+                try
+                {
+                    var json = await Browser.LoadUrl(target.Url);
+                    var user = json == null ? null : JsonConvert.DeserializeObject<TelviTraUser>(json).data;
+                    if (user == null) Session.Logs.Add(new Log { Date = DateTime.Now, Url = target.Url, Message = "Blocked" });
+                    if (user != null && IsWanted(user))
+                    {
+                        var a = user.showroom_address;
+                        var address = a == null ? "" : string.Join(", ", new[] { a.addressLine1, a.addressLine2, a.locality, a.city, a.state, a.Pincode }.Where(x => !string.IsNullOrEmpty(x)));
+                        Result.AddData(new Lead { Name = user.name, Phone = user.phone, Address = address });
+                    }
+                    else Session.JmlIgnored++;
+                }
+                catch (Exception ex)
+                {
+                    Session.Logs.Add(new Log { Date = DateTime.Now, Url = target.Url, Message = ex.Message });
+                    Session.JmlIgnored++;
+                }
+                target.IsDone = true;
+                StepProgress();
+            }
+            if (Session.IsProcessing) StopLoading();
+        }
+
+        // The phone filters: a phone when IsSaveOnlyHasPhone; with initials, the phone begins with the
+        // format's prefix and one of them, both taken as SetFilterPhoneInitial takes them.
+        private bool IsWanted(TelviTraUserData user)
+        {
+            var cfg = Session.Config;
+            if (cfg.IsSaveOnlyHasPhone && string.IsNullOrEmpty(user.phone)) return false;
+            if (string.IsNullOrEmpty(cfg.PhoneFormat) || string.IsNullOrEmpty(cfg.FilterPhoneInitial)) return true;
+            string s = StringHelper.GetBetween(cfg.PhoneFormat, "䲬".SERT(1392725124), "썢".SERT(782222155));
+            return cfg.FilterPhoneInitial.Split(new[] { "僗".SERT(558256364) }, StringSplitOptions.None)
+                .Any(s2 => (user.phone ?? "").StartsWith(s + s2, StringComparison.Ordinal));
+        }
+
+        // Waits a random number of seconds between min and max, counting down in Waiting.
+        private async Task Wait(int min, int max)
+        {
+            WaitLeft = Rnd.Next(min, Math.Max(min, max) + 1);
+            if (WaitLeft <= 0) return;
+            Waiting.Text = WaitLeft + " " + BaseConfig<ConfigText>.Current.Seconds;
+            Waiting.Visible = true;
+            TimerWaiting.Start();
+            while (WaitLeft > 0 && Session.IsProcessing) await Task.Delay(100);
+            StopWaiting();
+        }
+
+        private void TimerWaiting_Tick(object sender, EventArgs e)
+        {
+            WaitLeft--;
+            Waiting.Text = WaitLeft + " " + BaseConfig<ConfigText>.Current.Seconds;
+        }
+
+        private void BtnContinue_Click(object sender, EventArgs e) => ContinueLastProcess();
+
+        private void BtnOtherOptions_Click(object sender, EventArgs e)
+        {
+            using (var frm = new FrmTelviTraSetting(Session)) frm.ShowDialog(this);
+            InitFilter();
+            SaveSession(false);
+        }
+
+        private void timerSaveSetting_Tick(object sender, EventArgs e) => SaveSession(false);
+
+        private void FrmTelviTra_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (Session.IsProcessing) StopLoading();
+        }
+
         private void StopLoading()
         {
             Session.IsStopScroll = true;
@@ -26,7 +214,7 @@ namespace Obsalin
             BtnActions.Enabled = true;
             Progres.Visible = false;
             BtnExportToExcel.Visible = Result.Datas.Count > 0;
-            BtnProses.Text = BaseConfig<CT>.Current.Start;
+            BtnProses.Text = BaseConfig<ConfigText>.Current.Start;
             BtnProses.Enabled = true;
             timerSaveSetting.Enabled = false;
             timerSaveToDb.Enabled = false;
@@ -61,7 +249,7 @@ namespace Obsalin
 
                 Session.IsProcessing = true;
                 Session.IsStopScroll = true;
-                BtnProses.Text = BaseConfig<CT>.Current.Stop;
+                BtnProses.Text = BaseConfig<ConfigText>.Current.Stop;
                 BtnProses.Enabled = true;
 
                 timerSaveSetting.Enabled = true;
@@ -74,7 +262,7 @@ namespace Obsalin
         {
             if (!string.IsNullOrEmpty(Session.Config.FilterUrls))
             {
-                var defFilter = Session.Config.FilterUrls.Split(";", StringSplitOptions.None);
+                var defFilter = Session.Config.FilterUrls.Split(new[] { ";" }, StringSplitOptions.None);
                 Browser.InitFilterUrl(defFilter, CoreWebView2WebResourceContext.All);
             }
         }

@@ -59,13 +59,13 @@ namespace Obsalin
 
         private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Session.Cfg.PhoneFormat = this.PhoneFormat.Text;
+            Session.Config.PhoneFormat = this.PhoneFormat.Text;
             if (SdhInit) SetFilterPhoneInitial();
         }
 
         private void FrmTelviTraSetting_Load(object sender, EventArgs e)
         {
-            SetCfg(Session.Cfg);
+            SetCfg(Session.Config);
             SdhInit = true;
 
             SetFilterPhoneInitial();
@@ -81,13 +81,32 @@ namespace Obsalin
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
         {
-            Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
+            Session.Config.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
         }
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
         {
             if(SdhInit) SetFilterPhoneInitial();
         }
        
+        // OK: stores the fields that are not stored as they change; stays open on an interval that is no number.
+        protected override bool CheckData()
+        {
+            var boxes = new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax };
+            var values = new int[boxes.Length];
+            if (!boxes.Select((box, i) => int.TryParse(box.Text, out values[i])).All(ok => ok)) return false;
+            var cfg = Session.Config;
+            cfg.Username = Username.Text;
+            cfg.Password = string.IsNullOrEmpty(Password.Text) ? "" : Password.Text.EncryptRSA("31784".SERT(1289149564));
+            cfg.IntervalListMin = values[0];
+            cfg.IntervalListMax = values[1];
+            cfg.IntervalNextPageMin = values[2];
+            cfg.IntervalNextPageMax = values[3];
+            cfg.IntervalDetailMin = values[4];
+            cfg.IntervalDetailMax = values[5];
+            cfg.FilterUrls = FilterUrls.Text;
+            return true;
+        }
+
         public void SetCfg(AppSettings cfg)
         {
             Username.Text = cfg.Username;
@@ -111,7 +130,7 @@ namespace Obsalin
         }
         public void TranslateForm()
         {
-            var ct = Sunny.UI.BaseConfig<CT>.Current;
+            var ct = Sunny.UI.BaseConfig<ConfigText>.Current;
             this.Text = ct.Options;
             TabOptions.Text = ct.Options;
             TabFilters.Text = ct.Filters;
@@ -143,18 +162,18 @@ namespace Obsalin
         {
 
             string nl = "";
-            var text = "﻿".SERT(1002453521);
+            var text = "".SERT(1002453521);
             try
             {
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("씲".SERT(2118305045), "");
-                Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
+                Session.Config.FilterPhoneInitial = FilterPhoneInitial.Text;
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
                     string s = StringHelper.GetBetween(PhoneFormat.Text, "䲬".SERT(1392725124), "썢".SERT(782222155));
 
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        string[] ss = FilterPhoneInitial.Text.Split("僗".SERT(558256364), StringSplitOptions.None);
+                        string[] ss = FilterPhoneInitial.Text.Split(new[] { "僗".SERT(558256364) }, StringSplitOptions.None);
                         var poc = new List<string>();
                         foreach (string s2 in ss)
                         {
@@ -175,7 +194,7 @@ namespace Obsalin
             }
 
             FilterPhoneInitialInfo.Text = text + "뚞뚐".SERT(731231920) + 
-                Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
+                Sunny.UI.BaseConfig<ConfigText>.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)

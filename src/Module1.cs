@@ -1,9 +1,9 @@
 using System.Reflection;
 using System.Text;
 
-internal class Module1
+internal static class Module1
 {
-	public static string SERT(string text, int key)
+	public static string SERT(this string text, int key)
 	{
 		// Callers from any other assembly get null instead of the text.
 		if (Assembly.GetExecutingAssembly().FullName != Assembly.GetCallingAssembly().FullName)

@@ -18,13 +18,9 @@ using Microsoft.Web.WebView2.Core;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using AngleSharp.Html.Parser;
-using static Obsalin.ObjectExtensions;
 using AngleSharp.Html.Dom;
 using Obsalin;
-using static Obsalin.TimeExtensions;
 using AngleSharp.Dom;
-using static Obsalin.HandlePlatformBase;
-using Obsalin.Utils;
 using Obsalin.Shared;
 
 namespace Obsalin {
@@ -445,27 +441,7 @@ namespace Obsalin {
     /// <summary>
     /// Cada imagen del usuario.
     /// </summary>
-    public class TelviTraUserImages {
-        /// <summary>
-        /// ID externo de la imagen
-        /// </summary>
-        public string external_id { get; set; }
-
-        /// <summary>
-        /// Altura de la imagen en píxeles.
-        /// </summary>
-        public int height { get; set; }
-
-        /// <summary>
-        /// Identificador de la imagen
-        /// </summary>
-        public long id { get; set; }
-
-        /// <summary>
-        /// URL de la imagen.
-        /// </summary>
-        public string url { get; set; }
-
+    public partial class TelviTraUserImages {
         /// <summary>
         /// Notes on the image fields above. id is a long, while TelviTraUserData.id is an int, so
         /// converting an image id to int overflows for any value above 2,147,483,647. height, in
@@ -575,50 +551,7 @@ namespace Obsalin {
     /// <summary>
     /// ShowroomAddress
     /// </summary>
-    public class TelviTraShowroomAddress {
-        /// <summary>
-        /// The only Pascal-case member among lower-case names. Json.NET matches keys to property
-        /// names without regard to case when reading, so a response key of pincode or Pincode fills
-        /// it either way. When writing, it emits Pincode as declared, so a round trip can change
-        /// the key's case. Because it is a string, leading zeros in a code such as 0123 are kept.
-        /// </summary>
-        public string Pincode { get; set; }
-
-        /// <summary>
-        /// Dirección principal
-        /// </summary>
-        public string addressLine1 { get; set; }
-
-        /// <summary>
-        /// Dirección secundaria
-        /// </summary>
-        public string addressLine2 { get; set; }
-
-        /// <summary>
-        /// Barrio
-        /// </summary>
-        public string locality { get; set; }
-
-        /// <summary>
-        /// Ciudad
-        /// </summary>
-        public string city { get; set; }
-
-        /// <summary>
-        /// Provincia
-        /// </summary>
-        public string state { get; set; }
-
-        /// <summary>
-        /// Latitud
-        /// </summary>
-        public string latitude { get; set; }
-
-        /// <summary>
-        /// Longitud
-        /// </summary>
-        public string longitude { get; set; }
-
+    public partial class TelviTraShowroomAddress {
         /// <summary>
         /// latitude and longitude above are strings, so they keep the response's text as is and
         /// carry no numeric check. To use them as numbers, parse them with

@@ -6,7 +6,7 @@ namespace Obsalin
 	/// Every value is kept as text with no checks, so empty, null or malformed input is stored
 	/// unchanged.
 	/// </summary>
-	public class TelviTraShowroomAddress
+	public partial class TelviTraShowroomAddress
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string pincode;

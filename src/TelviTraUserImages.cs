@@ -6,7 +6,7 @@ namespace Obsalin
 	/// Debugger views show only these properties, never the hidden fields; unset strings stay null
 	/// and numbers stay zero.
 	/// </summary>
-	public class TelviTraUserImages
+	public partial class TelviTraUserImages
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string externalId;

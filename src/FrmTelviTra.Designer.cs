@@ -86,10 +86,12 @@ namespace Obsalin
             this.BtnAddList.Location = new System.Drawing.Point(645, 11);
             this.BtnAddList.Size = new System.Drawing.Size(60, 26);
             this.BtnAddList.Text = "Add";
+            this.BtnAddList.Click += new System.EventHandler(this.BtnAddList_Click);
             // BtnRefreshList
             this.BtnRefreshList.Location = new System.Drawing.Point(710, 11);
             this.BtnRefreshList.Size = new System.Drawing.Size(70, 26);
             this.BtnRefreshList.Text = "Refresh";
+            this.BtnRefreshList.Click += new System.EventHandler(this.BtnRefreshList_Click);
             // BtnOtherOptions
             this.BtnOtherOptions.Location = new System.Drawing.Point(12, 48);
             this.BtnOtherOptions.Size = new System.Drawing.Size(90, 30);
@@ -115,6 +117,7 @@ namespace Obsalin
             this.BtnExportToExcel.Size = new System.Drawing.Size(120, 30);
             this.BtnExportToExcel.Text = "Export to Excel";
             this.BtnExportToExcel.Visible = false;
+            this.BtnExportToExcel.Click += new System.EventHandler(this.BtnExportToExcel_Click);
             // Progres
             this.Progres.Location = new System.Drawing.Point(525, 52);
             this.Progres.Size = new System.Drawing.Size(160, 22);
@@ -135,6 +138,7 @@ namespace Obsalin
             this.timerSaveSetting.Interval = 10000;
             this.timerSaveSetting.Tick += new System.EventHandler(this.timerSaveSetting_Tick);
             this.timerSaveToDb.Interval = 3000;
+            this.timerSaveToDb.Tick += new System.EventHandler(this.timerSaveToDb_Tick);
             this.TimerWaiting.Interval = 1000;
             this.TimerWaiting.Tick += new System.EventHandler(this.TimerWaiting_Tick);
             // FrmTelviTra

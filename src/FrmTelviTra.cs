@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -49,6 +50,7 @@ namespace Obsalin
             BtnExportToExcel.Visible = Result.Datas.Count > 0;
             BtnContinue.Visible = Session.LastProcess == "Search" && Session.Targets.Any(t => !t.IsDone);
             InitFilter();
+            BtnRefreshList_Click(null, EventArgs.Empty);
         }
 
         public void ResetCount()
@@ -196,6 +198,52 @@ namespace Obsalin
 
         private void timerSaveSetting_Tick(object sender, EventArgs e) => SaveSession(false);
 
+        private void BtnRefreshList_Click(object sender, EventArgs e)
+        {
+            var name = SaveToList.Text;
+            SaveToList.Items.Clear();
+            SaveToList.Items.AddRange(LeadRepository.GetLists().ToArray<object>());
+            SaveToList.SelectedIndex = SaveToList.FindStringExact(name);
+            SaveToList.Text = name;
+        }
+
+        private void BtnAddList_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrWhiteSpace(SaveToList.Text)) return;
+            LeadRepository.AddList(SaveToList.Text);
+            BtnRefreshList_Click(sender, e);
+        }
+
+        private void timerSaveToDb_Tick(object sender, EventArgs e) => SaveToDb();
+
+        // Saves the leads not yet saved into the chosen list of the lead store.
+        private void SaveToDb()
+        {
+            if (string.IsNullOrWhiteSpace(SaveToList.Text)) return;
+            foreach (var lead in Result.Datas.Where(l => l.Id == 0).ToList())
+            {
+                if (LeadRepository.SaveLead(SaveToList.Text, lead)) Session.JmlInsert++;
+                else Session.JmlUpdate++;
+            }
+            Result.Refresh();
+        }
+
+        private void BtnExportToExcel_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new SaveFileDialog { Filter = "CSV (*.csv)|*.csv", FileName = Session.Category + ".csv" })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK) ExportToExcel(dialog.FileName);
+            }
+        }
+
+        // Writes the leads as CSV, a header and a row a lead, in UTF-8 with the mark Excel looks for.
+        private void ExportToExcel(string file)
+        {
+            string Cell(string value) => "\"" + (value ?? "").Replace("\"", "\"\"") + "\"";
+            var rows = Result.Datas.Select(l => string.Join(",", Cell(l.Name), Cell(l.Phone), Cell(l.Address)));
+            File.WriteAllLines(file, new[] { "Name,Phone,Address" }.Concat(rows), new UTF8Encoding(true));
+        }
+
         private void FrmTelviTra_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (Session.IsProcessing) StopLoading();
@@ -218,6 +266,7 @@ namespace Obsalin
             BtnProses.Enabled = true;
             timerSaveSetting.Enabled = false;
             timerSaveToDb.Enabled = false;
+            SaveToDb();
             Session.LastUpdate = DateTime.Now;
             SaveSession(false);
         }

@@ -114,6 +114,8 @@ namespace Obsalin
 
     public class Lead
     {
+        // Given by the lead store when the lead is saved; 0 before.
+        public int Id { get; set; }
         public string Name { get; set; }
         public string Phone { get; set; }
         public string Address { get; set; }

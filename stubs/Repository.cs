@@ -9,7 +9,7 @@ namespace Obsalin.Shared.Repository
 {
     public static class LeadRepository
     {
-        public static string FileName { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "leads.json");
+        public static string FileName { get; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "leads.json");
 
         static Dictionary<string, List<Lead>> Load() => File.Exists(FileName)
             ? JsonConvert.DeserializeObject<Dictionary<string, List<Lead>>>(File.ReadAllText(FileName))
@@ -29,12 +29,14 @@ namespace Obsalin.Shared.Repository
             Save(lists);
         }
 
-        // Saves the lead into the list: true when inserted, false when it updated the lead with the same phone.
+        // Saves the lead into the list and gives it its id: true when inserted, false when it updated
+        // the lead with the same phone.
         public static bool SaveLead(string list, Lead lead)
         {
             var lists = Load();
             if (!lists.TryGetValue(list, out var leads)) lists[list] = leads = new List<Lead>();
             int index = leads.FindIndex(l => l.Phone == lead.Phone);
+            lead.Id = index < 0 ? lists.Values.SelectMany(l => l).Select(l => l.Id).DefaultIfEmpty().Max() + 1 : leads[index].Id;
             if (index < 0) leads.Add(lead);
             else leads[index] = lead;
             Save(lists);

@@ -22,6 +22,7 @@ namespace Obsalin
         private static readonly Random Rnd = new Random();
         private readonly Account Account;
         private int WaitLeft;
+        private int Run;
 
         public AppSession Session;
 
@@ -88,23 +89,27 @@ namespace Obsalin
             Category.Enabled = LimitResults.Enabled = SaveToList.Enabled = BtnOtherOptions.Enabled = BtnActions.Enabled = false;
             BtnContinue.Visible = BtnExportToExcel.Visible = false;
             Session.IsProcessing = true;
-            Session.IsStopScroll = false;
             BtnProses.Text = BaseConfig<ConfigText>.Current.Stop;
-            await GetList();
-            if (Session.IsProcessing) ContinueLastProcess();
+            var run = ++Run;
+            await GetList(run);
+            if (!Stopped(run)) ContinueLastProcess();
         }
 
+        // A run has ended when it was stopped or another run has begun since.
+        private bool Stopped(int run) => !Session.IsProcessing || run != Run;
+
         // Walks the category's list pages from Session.Page into targets, up to the limit or the last page.
-        private async Task GetList()
+        private async Task GetList(int run)
         {
             await Wait(Session.Config.IntervalListMin, Session.Config.IntervalListMax);
-            while (!Session.IsStopScroll && Session.Targets.Count < Session.TargetLimit)
+            while (!Stopped(run) && Session.Targets.Count < Session.TargetLimit)
             {
                 var url = SiteUrl + Uri.EscapeDataString(Session.Category) + "?page=" + Session.Page;
                 string[] ids;
                 try
                 {
                     var html = await Browser.LoadUrl(url) ?? "";
+                    if (Stopped(run)) return;
                     ids = new HtmlParser().ParseDocument(html).QuerySelectorAll("[data-user]").Select(a => a.GetAttribute("data-user")).ToArray();
                 }
                 catch (Exception ex)
@@ -120,22 +125,23 @@ namespace Obsalin
                 Session.Page++;
                 if (Session.Targets.Count < Session.TargetLimit) await Wait(Session.Config.IntervalNextPageMin, Session.Config.IntervalNextPageMax);
             }
-            Session.IsStopScroll = true;
         }
 
         // Fetches the profile of each target not yet done: a lead when it passes the filters, else ignored.
         private async void GetDetail()
         {
+            var run = ++Run;
             var todo = Session.Targets.Where(t => !t.IsDone).ToList();
             Progres.Maximum = Math.Max(1, Session.Targets.Count);
             Progres.Value = Session.Targets.Count - todo.Count;
             foreach (var target in todo)
             {
                 await Wait(Session.Config.IntervalDetailMin, Session.Config.IntervalDetailMax);
-                if (!Session.IsProcessing) return;
+                if (Stopped(run)) return;
                 try
                 {
                     var json = await Browser.LoadUrl(target.Url);
+                    if (Stopped(run)) return;
                     var user = json == null ? null : JsonConvert.DeserializeObject<TelviTraUser>(json).data;
                     if (user == null) Session.Logs.Add(new Log { Date = DateTime.Now, Url = target.Url, Message = "Blocked" });
                     if (user != null && IsWanted(user))
@@ -154,7 +160,7 @@ namespace Obsalin
                 target.IsDone = true;
                 StepProgress();
             }
-            if (Session.IsProcessing) StopLoading();
+            if (!Stopped(run)) StopLoading();
         }
 
         // The phone filters: a phone when IsSaveOnlyHasPhone; with initials, the phone begins with the

@@ -114,7 +114,7 @@ namespace Obsalin
                 }
                 catch (Exception ex)
                 {
-                    Session.Logs.Add(new Log { Date = DateTime.Now, Url = url, Message = ex.Message });
+                    AddLog(url, ex.Message);
                     break;
                 }
                 if (ids.Length == 0) break;
@@ -143,7 +143,7 @@ namespace Obsalin
                     var json = await Browser.LoadUrl(target.Url);
                     if (Stopped(run)) return;
                     var user = json == null ? null : JsonConvert.DeserializeObject<TelviTraUser>(json).data;
-                    if (user == null) Session.Logs.Add(new Log { Date = DateTime.Now, Url = target.Url, Message = "Blocked" });
+                    if (user == null) AddLog(target.Url, "Blocked");
                     if (user != null && IsWanted(user))
                     {
                         var a = user.showroom_address;
@@ -154,7 +154,7 @@ namespace Obsalin
                 }
                 catch (Exception ex)
                 {
-                    Session.Logs.Add(new Log { Date = DateTime.Now, Url = target.Url, Message = ex.Message });
+                    AddLog(target.Url, ex.Message);
                     Session.JmlIgnored++;
                 }
                 target.IsDone = true;
@@ -162,6 +162,8 @@ namespace Obsalin
             }
             if (!Stopped(run)) StopLoading();
         }
+
+        private void AddLog(string url, string message) => Session.Logs.Add(new Log { Date = DateTime.Now, Url = url, Message = message });
 
         // The phone filters: a phone when IsSaveOnlyHasPhone; with initials, the phone begins with the
         // format's prefix and one of them, both taken as SetFilterPhoneInitial takes them.

@@ -27,10 +27,7 @@ namespace Tests
             Assert.Equal(new[] { "Other", "Hot", "Late" }, lists.Items.Cast<string>());
             Assert.Equal("Hot", lists.Text);
 
-            form.Session.Config.IntervalDetailMin = form.Session.Config.IntervalDetailMax = 1;
-            Get<ComboBox>(form, "Category").Text = "cars";
-            Click(form, "BtnProses");
-            Until(() => form.Session.Results.Count > 0);
+            StartSlow(plugin, "cars");
             typeof(FrmTelviTra).GetMethod("timerSaveToDb_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
             Assert.NotEmpty(LeadRepository.GetLeads("Hot"));
             Until(() => form.Session.Results.Count > 1);

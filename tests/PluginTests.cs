@@ -85,11 +85,7 @@ namespace Tests
         [Fact]
         public void StopEndsTheRunAndKeepsWhatIsLeft() => Run(() =>
         {
-            var form = Plugin(4).FrmPlugin;
-            form.Session.Config.IntervalDetailMin = form.Session.Config.IntervalDetailMax = 1;
-            Get<ComboBox>(form, "Category").Text = "cars";
-            Click(form, "BtnProses");
-            Until(() => form.Session.Targets.Any(t => t.IsDone));
+            var form = StartSlow(Plugin(4), "cars");
             Click(form, "BtnProses");
             Assert.False(form.Session.IsProcessing);
             Assert.Equal("Start", Get<Button>(form, "BtnProses").Text);

@@ -57,11 +57,7 @@ namespace Tests
         [Fact]
         public void SessionIsSavedWhileRunningAndAtTheEnd() => Run(() =>
         {
-            var form = Plugin(21).FrmPlugin;
-            form.Session.Config.IntervalDetailMin = form.Session.Config.IntervalDetailMax = 1;
-            Get<ComboBox>(form, "Category").Text = "mobiles";
-            Click(form, "BtnProses");
-            Until(() => form.Session.Targets.Any(t => t.IsDone));
+            var form = StartSlow(Plugin(21), "mobiles");
             typeof(FrmTelviTra).GetMethod("timerSaveSetting_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
             Assert.Contains("\"IsProcessing\": true", File.ReadAllText(SessionFile(21)));
             Until(() => !form.Session.IsProcessing);
@@ -99,11 +95,7 @@ namespace Tests
         public void PluginStopClosesTheWindowAndSavesTheRun() => Run(() =>
         {
             var plugin = Plugin(24);
-            var form = plugin.FrmPlugin;
-            form.Session.Config.IntervalDetailMin = form.Session.Config.IntervalDetailMax = 1;
-            Get<ComboBox>(form, "Category").Text = "cars";
-            Click(form, "BtnProses");
-            Until(() => form.Session.Targets.Any(t => t.IsDone));
+            var form = StartSlow(plugin, "cars");
             plugin.Stop();
             Assert.False(form.Session.IsProcessing);
             Assert.False(plugin.PluginForm().Visible);

@@ -93,6 +93,17 @@ namespace Tests
             return form.Session;
         }
 
+        // Starts a search that waits a second before each profile, and waits for the first profile.
+        protected static FrmTelviTra StartSlow(AppPlugin plugin, string category)
+        {
+            var form = plugin.FrmPlugin;
+            form.Session.Config.IntervalDetailMin = form.Session.Config.IntervalDetailMax = 1;
+            Get<ComboBox>(form, "Category").Text = category;
+            Click(form, "BtnProses");
+            Until(() => form.Session.Targets.Any(t => t.IsDone));
+            return form;
+        }
+
         // Opens the options dialog, lets change do its work in it, then closes it with the button named.
         protected static void Options(AppPlugin plugin, Action<FrmTelviTraSetting> change, string close = "btnOK")
         {

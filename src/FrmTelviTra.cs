@@ -28,7 +28,7 @@ namespace Obsalin
 
         private static string SiteUrl => ConfigurationManager.AppSettings["SiteUrl"];
 
-        private string SessionFile => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sessions", Account.Code + Account.Id + ".json");
+        private string SessionFile => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sessions", Account.Code + "_" + Account.Id + ".json");
 
         public FrmTelviTra(Account account, dynamic frmMenu)
         {
@@ -154,6 +154,7 @@ namespace Obsalin
                 }
                 catch (Exception ex)
                 {
+                    if (Stopped(run)) return;
                     AddLog(target.Url, ex.Message);
                     Session.JmlIgnored++;
                 }
@@ -322,6 +323,7 @@ namespace Obsalin
                 var defFilter = Session.Config.FilterUrls.Split(new[] { ";" }, StringSplitOptions.None);
                 Browser.InitFilterUrl(defFilter, CoreWebView2WebResourceContext.All);
             }
+            else Browser.InitFilterUrl(new string[0], CoreWebView2WebResourceContext.All);
         }
     }
 }

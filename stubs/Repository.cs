@@ -30,12 +30,12 @@ namespace Obsalin.Shared.Repository
         }
 
         // Saves the lead into the list and gives it its id: true when inserted, false when it updated
-        // the lead with the same phone.
+        // the lead with the same phone. A lead without a phone is always inserted.
         public static bool SaveLead(string list, Lead lead)
         {
             var lists = Load();
             if (!lists.TryGetValue(list, out var leads)) lists[list] = leads = new List<Lead>();
-            int index = leads.FindIndex(l => l.Phone == lead.Phone);
+            int index = string.IsNullOrEmpty(lead.Phone) ? -1 : leads.FindIndex(l => l.Phone == lead.Phone);
             lead.Id = index < 0 ? lists.Values.SelectMany(l => l).Select(l => l.Id).DefaultIfEmpty().Max() + 1 : leads[index].Id;
             if (index < 0) leads.Add(lead);
             else leads[index] = lead;

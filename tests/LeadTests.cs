@@ -41,6 +41,8 @@ namespace Tests
             Assert.Equal(7, LeadRepository.GetLeads("Hot").Count);
             Assert.Equal(new[] { 7, first }, new[] { session.JmlInsert, session.JmlUpdate });
             Assert.Empty(LeadRepository.GetLeads("Other"));
+            Collect(plugin, "bikes", 10);
+            Assert.Equal(8, LeadRepository.GetLeads("Hot").Count);
         });
 
         [Fact]

@@ -32,7 +32,7 @@ namespace Tests
         [Fact]
         public void StartRestoresTheSavedSession() => Run(() =>
         {
-            var first = Plugin(2).FrmPlugin;
+            var first = Plugin(12).FrmPlugin;
             var session = first.Session;
             session.LastProcess = "Search";
             session.Category = "mobiles";
@@ -44,7 +44,7 @@ namespace Tests
             session.Config.FilterUrls = "*users/9";
             first.SaveSession(false);
 
-            var form = Plugin(2, keep: true).FrmPlugin;
+            var form = Plugin(12, keep: true).FrmPlugin;
             Assert.Equal("mobiles", Get<ComboBox>(form, "Category").Text);
             Assert.Equal(5, Get<NumericUpDown>(form, "LimitResults").Value);
             Assert.Equal("Meera", Get<Obsalin.Shared.LeadGrid>(form, "Result").Datas.Single().Name);
@@ -53,6 +53,10 @@ namespace Tests
             Assert.True(Get<Button>(form, "BtnExportToExcel").Visible);
             var browser = Get<Obsalin.Shared.Scrape.Browser>(form, "Browser");
             Assert.Null(browser.LoadUrl("http://127.0.0.1:8072/api/users/9").Result);
+
+            var other = new AppPlugin(new Account { Code = "test1", Id = 2 }, null);
+            other.Start().Wait();
+            Assert.Equal("", other.FrmPlugin.Session.Category);
         });
 
         [Fact]
@@ -148,6 +152,8 @@ namespace Tests
 
             Options(plugin, dialog => Get<TextBox>(dialog, "FilterUrls").Text = "*cars*");
             Assert.Empty(Collect(plugin, "cars", 10).Targets);
+            Options(plugin, dialog => Get<TextBox>(dialog, "FilterUrls").Text = "");
+            Assert.Equal(7, Collect(plugin, "cars", 10).Results.Count);
         });
     }
 }

@@ -61,7 +61,7 @@ namespace Tests
             }
         }
 
-        protected static string SessionFile(int id) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sessions", "test" + id + ".json");
+        protected static string SessionFile(int id) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sessions", "test_" + id + ".json");
 
         // The plug-in as the host loads it, shown and started; a new account unless kept.
         protected static AppPlugin Plugin(int id, bool keep = false)

@@ -114,6 +114,7 @@ namespace Obsalin
                 }
                 catch (Exception ex)
                 {
+                    if (Stopped(run)) return;
                     AddLog(url, ex.Message);
                     break;
                 }

@@ -147,8 +147,8 @@ namespace Obsalin
                     if (user == null) AddLog(target.Url, "Blocked");
                     if (user != null && IsWanted(user))
                     {
-                        var a = user.showroom_address;
-                        var address = a == null ? "" : string.Join(", ", new[] { a.addressLine1, a.addressLine2, a.locality, a.city, a.state, a.Pincode }.Where(x => !string.IsNullOrEmpty(x)));
+                        var showroom = user.showroom_address;
+                        var address = showroom == null ? "" : string.Join(", ", new[] { showroom.addressLine1, showroom.addressLine2, showroom.locality, showroom.city, showroom.state, showroom.Pincode }.Where(x => !string.IsNullOrEmpty(x)));
                         Result.AddData(new Lead { Name = user.name, Phone = user.phone, Address = address });
                     }
                     else Session.JmlIgnored++;
@@ -174,9 +174,9 @@ namespace Obsalin
             var cfg = Session.Config;
             if (cfg.IsSaveOnlyHasPhone && string.IsNullOrEmpty(user.phone)) return false;
             if (string.IsNullOrEmpty(cfg.PhoneFormat) || string.IsNullOrEmpty(cfg.FilterPhoneInitial)) return true;
-            string s = StringHelper.GetBetween(cfg.PhoneFormat, "䲬".SERT(1392725124), "썢".SERT(782222155));
+            string prefix = StringHelper.GetBetween(cfg.PhoneFormat, "䲬".SERT(1392725124), "썢".SERT(782222155));
             return cfg.FilterPhoneInitial.Split(new[] { "僗".SERT(558256364) }, StringSplitOptions.None)
-                .Any(s2 => (user.phone ?? "").StartsWith(s + s2, StringComparison.Ordinal));
+                .Any(initial => (user.phone ?? "").StartsWith(prefix + initial, StringComparison.Ordinal));
         }
 
         // Waits a random number of seconds between min and max, counting down in Waiting.
@@ -321,8 +321,8 @@ namespace Obsalin
         {
             if (!string.IsNullOrEmpty(Session.Config.FilterUrls))
             {
-                var defFilter = Session.Config.FilterUrls.Split(new[] { ";" }, StringSplitOptions.None);
-                Browser.InitFilterUrl(defFilter, CoreWebView2WebResourceContext.All);
+                var blockedUrls = Session.Config.FilterUrls.Split(new[] { ";" }, StringSplitOptions.None);
+                Browser.InitFilterUrl(blockedUrls, CoreWebView2WebResourceContext.All);
             }
             else Browser.InitFilterUrl(new string[0], CoreWebView2WebResourceContext.All);
         }

@@ -24,17 +24,17 @@ namespace Obsalin
             this.LblInterval = new Sunny.UI.UILabel();
             this.LblIntervalList = new Sunny.UI.UILabel();
             this.IntervalListMin = new Sunny.UI.UITextBox();
-            this.uiLabel11 = new Sunny.UI.UILabel();
+            this.LblDash1 = new Sunny.UI.UILabel();
             this.IntervalListMax = new Sunny.UI.UITextBox();
             this.LblSecond1 = new Sunny.UI.UILabel();
             this.LblIntervalNextPage = new Sunny.UI.UILabel();
             this.IntervalNextPageMin = new Sunny.UI.UITextBox();
-            this.uiLabel7 = new Sunny.UI.UILabel();
+            this.LblDash2 = new Sunny.UI.UILabel();
             this.IntervalNextPageMax = new Sunny.UI.UITextBox();
             this.LblSecond2 = new Sunny.UI.UILabel();
             this.LblIntervalDetail = new Sunny.UI.UILabel();
             this.IntervalDetailMin = new Sunny.UI.UITextBox();
-            this.uiLabel1 = new Sunny.UI.UILabel();
+            this.LblDash3 = new Sunny.UI.UILabel();
             this.IntervalDetailMax = new Sunny.UI.UITextBox();
             this.LblSecond3 = new Sunny.UI.UILabel();
             this.LblFilterUrls = new Sunny.UI.UILabel();
@@ -97,10 +97,10 @@ namespace Obsalin
             // IntervalListMin
             this.IntervalListMin.Location = new System.Drawing.Point(130, 265);
             this.IntervalListMin.Size = new System.Drawing.Size(50, 23);
-            // uiLabel11
-            this.uiLabel11.Location = new System.Drawing.Point(185, 267);
-            this.uiLabel11.Size = new System.Drawing.Size(12, 23);
-            this.uiLabel11.Text = "-";
+            // LblDash1
+            this.LblDash1.Location = new System.Drawing.Point(185, 267);
+            this.LblDash1.Size = new System.Drawing.Size(12, 23);
+            this.LblDash1.Text = "-";
             // IntervalListMax
             this.IntervalListMax.Location = new System.Drawing.Point(200, 265);
             this.IntervalListMax.Size = new System.Drawing.Size(50, 23);
@@ -113,10 +113,10 @@ namespace Obsalin
             // IntervalNextPageMin
             this.IntervalNextPageMin.Location = new System.Drawing.Point(130, 295);
             this.IntervalNextPageMin.Size = new System.Drawing.Size(50, 23);
-            // uiLabel7
-            this.uiLabel7.Location = new System.Drawing.Point(185, 297);
-            this.uiLabel7.Size = new System.Drawing.Size(12, 23);
-            this.uiLabel7.Text = "-";
+            // LblDash2
+            this.LblDash2.Location = new System.Drawing.Point(185, 297);
+            this.LblDash2.Size = new System.Drawing.Size(12, 23);
+            this.LblDash2.Text = "-";
             // IntervalNextPageMax
             this.IntervalNextPageMax.Location = new System.Drawing.Point(200, 295);
             this.IntervalNextPageMax.Size = new System.Drawing.Size(50, 23);
@@ -129,10 +129,10 @@ namespace Obsalin
             // IntervalDetailMin
             this.IntervalDetailMin.Location = new System.Drawing.Point(130, 325);
             this.IntervalDetailMin.Size = new System.Drawing.Size(50, 23);
-            // uiLabel1
-            this.uiLabel1.Location = new System.Drawing.Point(185, 327);
-            this.uiLabel1.Size = new System.Drawing.Size(12, 23);
-            this.uiLabel1.Text = "-";
+            // LblDash3
+            this.LblDash3.Location = new System.Drawing.Point(185, 327);
+            this.LblDash3.Size = new System.Drawing.Size(12, 23);
+            this.LblDash3.Text = "-";
             // IntervalDetailMax
             this.IntervalDetailMax.Location = new System.Drawing.Point(200, 325);
             this.IntervalDetailMax.Size = new System.Drawing.Size(50, 23);
@@ -148,7 +148,7 @@ namespace Obsalin
             this.FilterUrls.Size = new System.Drawing.Size(535, 300);
             // TabOptions
             this.TabOptions.Controls.AddRange(new Control[] {
-                this.LblLogin, this.LblUsername, this.Username, this.LblPassword, this.Password, this.LblOptions, this.LblPhoneFormat, this.PhoneFormat, this.LblFilterPhoneInitial, this.FilterPhoneInitial, this.FilterPhoneInitialInfo, this.IsSaveOnlyHasPhone, this.LblInterval, this.LblIntervalList, this.IntervalListMin, this.uiLabel11, this.IntervalListMax, this.LblSecond1, this.LblIntervalNextPage, this.IntervalNextPageMin, this.uiLabel7, this.IntervalNextPageMax, this.LblSecond2, this.LblIntervalDetail, this.IntervalDetailMin, this.uiLabel1, this.IntervalDetailMax, this.LblSecond3 });
+                this.LblLogin, this.LblUsername, this.Username, this.LblPassword, this.Password, this.LblOptions, this.LblPhoneFormat, this.PhoneFormat, this.LblFilterPhoneInitial, this.FilterPhoneInitial, this.FilterPhoneInitialInfo, this.IsSaveOnlyHasPhone, this.LblInterval, this.LblIntervalList, this.IntervalListMin, this.LblDash1, this.IntervalListMax, this.LblSecond1, this.LblIntervalNextPage, this.IntervalNextPageMin, this.LblDash2, this.IntervalNextPageMax, this.LblSecond2, this.LblIntervalDetail, this.IntervalDetailMin, this.LblDash3, this.IntervalDetailMax, this.LblSecond3 });
             // TabFilters
             this.TabFilters.Controls.AddRange(new Control[] { this.LblFilterUrls, this.FilterUrls });
             // Tab1

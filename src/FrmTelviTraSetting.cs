@@ -19,14 +19,14 @@ namespace Obsalin
         private Sunny.UI.UILabel LblSecond1;
         private Sunny.UI.UITextBox IntervalListMin;
         private Sunny.UI.UILabel LblIntervalList;
-        private Sunny.UI.UILabel uiLabel11;
+        private Sunny.UI.UILabel LblDash1;
         private Sunny.UI.UITextBox IntervalListMax;
-        private Sunny.UI.UILabel uiLabel7;
+        private Sunny.UI.UILabel LblDash2;
         private Sunny.UI.UITextBox IntervalNextPageMax;
         private Sunny.UI.UILabel LblSecond2;
         private Sunny.UI.UITextBox IntervalNextPageMin;
         private Sunny.UI.UILabel LblIntervalNextPage;
-        private Sunny.UI.UILabel uiLabel1;
+        private Sunny.UI.UILabel LblDash3;
         private Sunny.UI.UITextBox IntervalDetailMax;
         private Sunny.UI.UILabel LblSecond3;
         private Sunny.UI.UITextBox IntervalDetailMin;
@@ -169,17 +169,17 @@ namespace Obsalin
                 Session.Config.FilterPhoneInitial = FilterPhoneInitial.Text;
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    string s = StringHelper.GetBetween(PhoneFormat.Text, "䲬".SERT(1392725124), "썢".SERT(782222155));
+                    string prefix = StringHelper.GetBetween(PhoneFormat.Text, "䲬".SERT(1392725124), "썢".SERT(782222155));
 
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        string[] ss = FilterPhoneInitial.Text.Split(new[] { "僗".SERT(558256364) }, StringSplitOptions.None);
-                        var poc = new List<string>();
-                        foreach (string s2 in ss)
+                        string[] initials = FilterPhoneInitial.Text.Split(new[] { "僗".SERT(558256364) }, StringSplitOptions.None);
+                        var patterns = new List<string>();
+                        foreach (string initial in initials)
                         {
-                            poc.Add(s + s2 + "㣙㣙".SERT(1494104225));
+                            patterns.Add(prefix + initial + "㣙㣙".SERT(1494104225));
                         }
-                        var newtex = string.Join("〭〡".SERT(1537945601), poc);
+                        var newtex = string.Join("〭〡".SERT(1537945601), patterns);
                         text = newtex;
 
                     }

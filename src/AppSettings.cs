@@ -32,13 +32,13 @@ namespace Obsalin
             Password = "";
             PhoneFormat = "";
             FilterPhoneInitial = "";
-            IsSaveOnlyHasPhone = 0 != 0;
+            IsSaveOnlyHasPhone = false;
             IntervalListMin = 1;
             IntervalListMax = 5;
             IntervalNextPageMin = 1;
-            IntervalNextPageMax = 1 + 4;
+            IntervalNextPageMax = 5;
             IntervalDetailMin = 1;
-            IntervalDetailMax = 1 + 4;
+            IntervalDetailMax = 5;
             FilterUrls = "";
         }
     }

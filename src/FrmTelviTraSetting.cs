@@ -161,7 +161,6 @@ namespace Obsalin
         public void SetFilterPhoneInitial()
         {
 
-            string nl = "";
             var text = "".SERT(1002453521);
             try
             {
@@ -179,8 +178,7 @@ namespace Obsalin
                         {
                             patterns.Add(prefix + initial + "㣙㣙".SERT(1494104225));
                         }
-                        var newtex = string.Join("〭〡".SERT(1537945601), patterns);
-                        text = newtex;
+                        text = string.Join("〭〡".SERT(1537945601), patterns);
 
                     }
                 }
@@ -190,7 +188,7 @@ namespace Obsalin
             catch (Exception ex)
             {
 
-                App.Debug(nl.SERT(1133171673) + ex.Message, "".SERT(1815389832));
+                App.Debug("".SERT(1133171673) + ex.Message, "".SERT(1815389832));
             }
 
             FilterPhoneInitialInfo.Text = text + "뚞뚐".SERT(731231920) + 
